@@ -1,0 +1,38 @@
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
+// Drives the real scenes through the host's scene builders and commands, and reads what it prints.
+static class Play {
+	static StringWriter output;
+
+	static Play () {
+		Scenes.Register ();
+	}
+
+	// A fresh start at a scene: no save, no input held, a new trace.
+	public static void Start (string scene, bool touch = false) {
+		output = new StringWriter ();
+		Console.SetOut (output);
+		string prefs = Path.Combine (Path.GetTempPath (), "prefs-" + Guid.NewGuid () + ".txt");
+		PlayerPrefs.Open (prefs);
+		foreach (string b in new[] { "Up", "Down", "Left", "Right", "Jump", "Attack", "Special", "Pause" })
+			Program.Run ("release " + b);
+		Program.Run ("untouch");
+		Scenes.touch = touch;
+		Input.touchSupported = touch;
+		SceneManager.LoadScene (scene);
+	}
+
+	// Runs commands and returns what they printed.
+	public static string Do (params string[] commands) {
+		output.GetStringBuilder ().Clear ();
+		foreach (string c in commands)
+			Program.Run (c);
+		return output.ToString ();
+	}
+}
