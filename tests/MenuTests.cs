@@ -18,7 +18,7 @@ public class MenuTests {
 	[Fact]
 	public void ContinueIsIgnoredWithoutASaveAndRestoresOne () {
 		Play.Start ("title");
-		Assert.DoesNotContain ("scene", Play.Do ("wait 1", "click 200 100", "wait 200"));
+		Assert.DoesNotContain ("scene ssel", Play.Do ("wait 1", "click 200 100", "wait 200"));
 		Play.Start ("title");
 		PlayerPrefs.SetInt ("ContData_CStage", 3);
 		Assert.Contains ("scene ssel", Play.Do ("wait 1", "click 200 100", "wait 105"));

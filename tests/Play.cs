@@ -28,11 +28,12 @@ static class Play {
 		SceneManager.LoadScene (scene);
 	}
 
-	// Runs commands and returns what they printed.
+	// Runs commands and returns what was printed since the last call.
 	public static string Do (params string[] commands) {
-		output.GetStringBuilder ().Clear ();
 		foreach (string c in commands)
 			Program.Run (c);
-		return output.ToString ();
+		string printed = output.ToString ();
+		output.GetStringBuilder ().Clear ();
+		return printed;
 	}
 }
