@@ -1,0 +1,60 @@
+using UnityEngine;
+using Xunit;
+
+public class EnemyTests {
+	static Game_EnemyBorn StartStage1 () {
+		Game_WarpJudge.stage = 0;
+		Game_MyCtrl.mychr = 0;
+		Play.Start ("game");
+		Play.Do ("wait 1");
+		return GameObject.Find ("EnemyParent").GetComponent<Game_EnemyBorn> ();
+	}
+
+	static Game_EnemyCtrl Find (string sprite) {
+		foreach (Transform t in GameObject.Find ("EnemyParent").transform)
+			if (t.GetComponent<SpriteRenderer> ().sprite?.name.StartsWith (sprite) == true)
+				return t.GetComponent<Game_EnemyCtrl> ();
+		return null;
+	}
+
+	[Fact]
+	public void ThePlayersShotIsItsOwn () {
+		StartStage1 ();
+		Play.Do ("hold Attack", "wait 1", "release Attack", "wait 10");
+		Game_EnemyCtrl shot = Find ("Shot0");
+		Assert.Equal (1, shot.GetAct (1));
+		Assert.Equal (0, shot.GetHitT (0));
+	}
+
+	[Fact]
+	public void TableEntriesAreBornAsTheyNearTheViewAndComeBackOnlyAfterLeavingIt () {
+		StartStage1 ();
+		// Dokuo (x 232) and Slidem (x 424) are in the first view and its band; Moukoneyo (552) is not.
+		Assert.Equal (new[] { true, true, false }, new[] { Game_StageInit.fldenf [0], Game_StageInit.fldenf [1], Game_StageInit.fldenf [2] });
+		Game_MyCtrl.myx = 330;
+		Play.Do ("wait 1");
+		Assert.True (Game_StageInit.fldenf [2]);
+		Find ("Dokuo").DestroyEnemy ();
+		Play.Do ("wait 2");
+		Assert.False (Game_StageInit.fldenf [0]);
+		Assert.Null (Find ("Dokuo"));
+		Game_MyCtrl.myx = 900;
+		Play.Do ("wait 2");
+		Game_MyCtrl.myx = 40;
+		Play.Do ("wait 2");
+		Assert.NotNull (Find ("Dokuo"));
+	}
+
+	[Fact]
+	public void CisClashBlowsUpEnemiesAndHurtsBosses () {
+		Game_EnemyBorn enpEB = StartStage1 ();
+		enpEB.EnemyBorn (-1, 36, 300, 40, false, 0, 0, null);
+		Play.Do ("wait 2");
+		Game_EnemyCtrl boss = Find ("Boss1");
+		Assert.True (Game_StageInit.fldenf [0] && Find ("Dokuo") != null);
+		enpEB.ClashEnemys ();
+		Play.Do ("wait 3");
+		Assert.Null (Find ("Dokuo"));
+		Assert.Equal (15, boss.GetLife ());
+	}
+}
