@@ -10,18 +10,11 @@ public class EnemyTests {
 		return GameObject.Find ("EnemyParent").GetComponent<Game_EnemyBorn> ();
 	}
 
-	static Game_EnemyCtrl Find (string sprite) {
-		foreach (Transform t in GameObject.Find ("EnemyParent").transform)
-			if (t.GetComponent<SpriteRenderer> ().sprite?.name.StartsWith (sprite) == true)
-				return t.GetComponent<Game_EnemyCtrl> ();
-		return null;
-	}
-
 	[Fact]
 	public void ThePlayersShotIsItsOwn () {
 		StartStage1 ();
 		Play.Do ("hold Attack", "wait 1", "release Attack", "wait 10");
-		Game_EnemyCtrl shot = Find ("Shot0");
+		Game_EnemyCtrl shot = Play.Enemy ("Shot0");
 		Assert.Equal (1, shot.GetAct (1));
 		Assert.Equal (0, shot.GetHitT (0));
 	}
@@ -34,15 +27,15 @@ public class EnemyTests {
 		Game_MyCtrl.myx = 330;
 		Play.Do ("wait 1");
 		Assert.True (Game_StageInit.fldenf [2]);
-		Find ("Dokuo").DestroyEnemy ();
+		Play.Enemy ("Dokuo").DestroyEnemy ();
 		Play.Do ("wait 2");
 		Assert.False (Game_StageInit.fldenf [0]);
-		Assert.Null (Find ("Dokuo"));
+		Assert.Null (Play.Enemy ("Dokuo"));
 		Game_MyCtrl.myx = 900;
 		Play.Do ("wait 2");
 		Game_MyCtrl.myx = 40;
 		Play.Do ("wait 2");
-		Assert.NotNull (Find ("Dokuo"));
+		Assert.NotNull (Play.Enemy ("Dokuo"));
 	}
 
 	[Fact]
@@ -50,11 +43,11 @@ public class EnemyTests {
 		Game_EnemyBorn enpEB = StartStage1 ();
 		enpEB.EnemyBorn (-1, 36, 300, 40, false, 0, 0, null);
 		Play.Do ("wait 2");
-		Game_EnemyCtrl boss = Find ("Boss1");
-		Assert.True (Game_StageInit.fldenf [0] && Find ("Dokuo") != null);
+		Game_EnemyCtrl boss = Play.Enemy ("Boss1");
+		Assert.True (Game_StageInit.fldenf [0] && Play.Enemy ("Dokuo") != null);
 		enpEB.ClashEnemys ();
 		Play.Do ("wait 3");
-		Assert.Null (Find ("Dokuo"));
+		Assert.Null (Play.Enemy ("Dokuo"));
 		Assert.Equal (15, boss.GetLife ());
 	}
 }

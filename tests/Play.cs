@@ -36,4 +36,12 @@ static class Play {
 		output.GetStringBuilder ().Clear ();
 		return printed;
 	}
+
+	// The first live enemy under EnemyParent whose sprite starts with the given name.
+	public static Game_EnemyCtrl Enemy (string sprite) {
+		foreach (Transform t in GameObject.Find ("EnemyParent").transform)
+			if (t.GetComponent<SpriteRenderer> ().sprite?.name.StartsWith (sprite) == true)
+				return t.GetComponent<Game_EnemyCtrl> ();
+		return null;
+	}
 }
