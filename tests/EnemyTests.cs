@@ -2,17 +2,9 @@ using UnityEngine;
 using Xunit;
 
 public class EnemyTests {
-	static Game_EnemyBorn StartStage1 () {
-		Game_WarpJudge.stage = 0;
-		Game_MyCtrl.mychr = 0;
-		Play.Start ("game");
-		Play.Do ("wait 1");
-		return GameObject.Find ("EnemyParent").GetComponent<Game_EnemyBorn> ();
-	}
-
 	[Fact]
 	public void ThePlayersShotIsItsOwn () {
-		StartStage1 ();
+		Play.Stage (0);
 		Play.Do ("hold Attack", "wait 1", "release Attack", "wait 10");
 		Game_EnemyCtrl shot = Play.Enemy ("Shot0");
 		Assert.Equal (1, shot.GetAct (1));
@@ -21,7 +13,7 @@ public class EnemyTests {
 
 	[Fact]
 	public void TableEntriesAreBornAsTheyNearTheViewAndComeBackOnlyAfterLeavingIt () {
-		StartStage1 ();
+		Play.Stage (0);
 		// Dokuo (x 232) and Slidem (x 424) are in the first view and its band; Moukoneyo (552) is not.
 		Assert.Equal (new[] { true, true, false }, new[] { Game_StageInit.fldenf [0], Game_StageInit.fldenf [1], Game_StageInit.fldenf [2] });
 		Game_MyCtrl.myx = 330;
@@ -40,7 +32,7 @@ public class EnemyTests {
 
 	[Fact]
 	public void CisClashBlowsUpEnemiesAndHurtsBosses () {
-		Game_EnemyBorn enpEB = StartStage1 ();
+		Game_EnemyBorn enpEB = Play.Stage (0);
 		enpEB.EnemyBorn (-1, 36, 300, 40, false, 0, 0, null);
 		Play.Do ("wait 2");
 		Game_EnemyCtrl boss = Play.Enemy ("Boss1");

@@ -2,19 +2,9 @@ using UnityEngine;
 using Xunit;
 
 public class FlowTests {
-	static Game_EnemyBorn StartStage (int stage, int cstage, int zanki) {
-		Game_WarpJudge.stage = stage;
-		Game_WarpJudge.cstage = cstage;
-		Game_WarpJudge.zanki = zanki;
-		Game_MyCtrl.mychr = 0;
-		Play.Start ("game");
-		Play.Do ("wait 1");
-		return GameObject.Find ("EnemyParent").GetComponent<Game_EnemyBorn> ();
-	}
-
 	[Fact]
 	public void AFatalHitCostsALifeAndReloadsTheStage () {
-		StartStage (0, 0, 2);
+		Play.Stage (0, 0, 2);
 		Assert.Contains ("\nX2\n", Play.Do ("dump CharParent_Zanki"));
 		Assert.Contains ("\n########\n", Play.Do ("dump CharParent_Life"));
 		Game_MyCtrl.mylife = 1;
@@ -27,14 +17,14 @@ public class FlowTests {
 
 	[Fact]
 	public void AFatalHitWithNoLivesLeftEndsTheGame () {
-		StartStage (0, 0, 0);
+		Play.Stage (0, 0, 0);
 		Game_MyCtrl.mylife = 1;
 		Assert.Contains ("scene over", Play.Do ("wait 400"));
 	}
 
 	[Fact]
 	public void BeatingTheBossOfTheFurthestStageOpensTheNext () {
-		Game_EnemyBorn enpEB = StartStage (0, 0, 5);
+		Game_EnemyBorn enpEB = Play.Stage (0, 0, 5);
 		GameObject boss = enpEB.EnemyBorn (-1, 36, 300, 40, false, 0, 0, null);
 		string shown = Play.Do ("wait 1", "dump CharParent_Boss");
 		Assert.Contains ("bgm bgm7 vol 0.5 loop", shown);
@@ -42,7 +32,7 @@ public class FlowTests {
 		boss.GetComponent<Game_EnemyCtrl> ().DestroyEnemy ();
 		Assert.Contains ("scene ssel", Play.Do ("wait 45"));
 		Assert.Equal (1, Game_WarpJudge.cstage);
-		enpEB = StartStage (0, 3, 5);
+		enpEB = Play.Stage (0, 3, 5);
 		boss = enpEB.EnemyBorn (-1, 36, 300, 40, false, 0, 0, null);
 		Play.Do ("wait 1");
 		boss.GetComponent<Game_EnemyCtrl> ().DestroyEnemy ();
@@ -52,7 +42,7 @@ public class FlowTests {
 
 	[Fact]
 	public void BeatingTheFinalBossRollsTheCredits () {
-		Game_EnemyBorn enpEB = StartStage (5, 5, 5);
+		Game_EnemyBorn enpEB = Play.Stage (5, 5, 5);
 		Play.Do ("wait 1");
 		Game_EnemyCtrl boss = Play.Enemy ("Boss6");
 		string played = "";

@@ -44,4 +44,15 @@ static class Play {
 				return t.GetComponent<Game_EnemyCtrl> ();
 		return null;
 	}
+
+	// Starts a stage with Mona and returns its EnemyParent's spawner, after the first frame.
+	public static Game_EnemyBorn Stage (int stage, int cstage = 0, int zanki = 5) {
+		Game_WarpJudge.stage = stage;
+		Game_WarpJudge.cstage = cstage;
+		Game_WarpJudge.zanki = zanki;
+		Game_MyCtrl.mychr = 0;
+		Start ("game");
+		Do ("wait 1");
+		return GameObject.Find ("EnemyParent").GetComponent<Game_EnemyBorn> ();
+	}
 }
