@@ -14,7 +14,6 @@ namespace UnityEngine {
 	public class BoxCollider2D : Collider2D {
 		public Vector2 offset;
 		public Vector2 size = new Vector2(1f, 1f);
-		public bool isTrigger = true;
 
 		// Bounds: position + offset times scale, size times scale.
 		internal override Rect2 Box() {
