@@ -23,13 +23,12 @@ namespace UnityEngine {
 		public static T Instantiate<T>(T original) where T : Object {
 			return (T)(Object)GameObject.Clone(original as GameObject, null);
 		}
+		// Game objects only; they go at the end of the frame.
 		public static void Destroy(Object obj) {
 			if (obj is GameObject go) SceneManager.pendingDestroy.Add(go);
-			else if (obj is Component c) Destroy(c.gameObject);
 		}
 		public static void DontDestroyOnLoad(Object obj) {
-			GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
-			if (go) go.kept = true;
+			if (obj is GameObject go) go.kept = true;
 		}
 	}
 
@@ -40,11 +39,10 @@ namespace UnityEngine {
 		internal bool kept;
 		internal List<Component> components = new List<Component>();
 
-		public GameObject(string name) : this(name, true) { }
-		internal GameObject(string name, bool live) {
+		public GameObject(string name) {
 			this.name = name;
 			transform = AddComponent<Transform>();
-			if (live) SceneManager.objects.Add(this);
+			SceneManager.objects.Add(this);
 		}
 
 		public static GameObject Find(string name) {
