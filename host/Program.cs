@@ -57,14 +57,11 @@ public static class Program {
 		}
 	}
 
+	// Each arrow axis follows the keys still held: Right - Left, Up - Down.
 	static void Press (string name, bool down) {
-		switch (name) {
-		case "Up": Input.SetAxis ("Arrow_Y", down ? 1 : 0); break;
-		case "Down": Input.SetAxis ("Arrow_Y", down ? -1 : 0); break;
-		case "Left": Input.SetAxis ("Arrow_X", down ? -1 : 0); break;
-		case "Right": Input.SetAxis ("Arrow_X", down ? 1 : 0); break;
-		default: Input.SetButton (name, down); break;
-		}
+		Input.SetButton (name, down);
+		Input.SetAxis ("Arrow_X", (Input.GetButton ("Right") ? 1 : 0) - (Input.GetButton ("Left") ? 1 : 0));
+		Input.SetAxis ("Arrow_Y", (Input.GetButton ("Up") ? 1 : 0) - (Input.GetButton ("Down") ? 1 : 0));
 	}
 
 	static string Describe (GameObject go) {
