@@ -2826,7 +2826,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 							encvx = -1.5f;
 							encvy = 0f;
 						}
-						else if(r < 0.3f)
+						else if(r < 0.6f)
 						{
 							ena[1] = 2;
 							ena[2] = 330;
@@ -4951,7 +4951,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 		}
 		else
 		{
-			if(enp.GetComponent<Game_EnemyCtrl>().GetDie() == false)
+			if(enp.GetComponent<Game_EnemyCtrl>().GetDie() == true)
 			{
 				DestroyEnemy();
 				return;

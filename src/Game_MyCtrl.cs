@@ -281,9 +281,8 @@ public class Game_MyCtrl : MonoBehaviour
 					}
 					if(myatn==1){
 						if(mychr==1){
-							// For mychr 1 the counter stops at (pfats/3)*2+1. Because that never
-							// reaches pfats, the attack ends only when attack cancels or the state
-							// resets.
+							// For mychr 1 the counter stops at (pfats/3)*2+1 until the thrown yoyo
+							// is caught, which moves it on (Game_EnemyCtrl.OnTriggerStay2D).
 							if(myatt!=Mathf.FloorToInt(pfats/3)*2+1){
 								myatt++;
 							}

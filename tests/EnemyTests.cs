@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -41,5 +42,19 @@ public class EnemyTests {
 		Play.Do ("wait 3");
 		Assert.Null (Play.Enemy ("Dokuo"));
 		Assert.Equal (15, boss.GetLife ());
+	}
+
+	[Fact]
+	public void Boss3ChoosesEachOfItsThreeRetreats () {
+		Game_EnemyBorn enpEB = Play.Stage (0);
+		// Forty bosses roll at once at the end of their first idle countdown; each retreat has 30% or more.
+		for (int i = 0; i < 40; i++)
+			enpEB.EnemyBorn (-1, 38, 300, 120, false, 0, 0, null);
+		Play.Do ("wait 32");
+		var patterns = new SortedSet<float> ();
+		foreach (Transform t in GameObject.Find ("EnemyParent").transform)
+			if (t.GetComponent<SpriteRenderer> ().sprite.name.StartsWith ("Boss3"))
+				patterns.Add (t.GetComponent<Game_EnemyCtrl> ().GetAct (1));
+		Assert.Equal (new float[] { 1, 2, 3 }, patterns);
 	}
 }
