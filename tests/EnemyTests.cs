@@ -52,9 +52,8 @@ public class EnemyTests {
 			enpEB.EnemyBorn (-1, 38, 300, 120, false, 0, 0, null);
 		Play.Do ("wait 32");
 		var patterns = new SortedSet<float> ();
-		foreach (Transform t in GameObject.Find ("EnemyParent").transform)
-			if (t.GetComponent<SpriteRenderer> ().sprite.name.StartsWith ("Boss3"))
-				patterns.Add (t.GetComponent<Game_EnemyCtrl> ().GetAct (1));
+		foreach (Game_EnemyCtrl boss in Play.Enemies ("Boss3"))
+			patterns.Add (boss.GetAct (1));
 		Assert.Equal (new float[] { 1, 2, 3 }, patterns);
 	}
 }

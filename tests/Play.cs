@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -37,11 +38,17 @@ static class Play {
 		return printed;
 	}
 
-	// The first live enemy under EnemyParent whose sprite starts with the given name.
-	public static Game_EnemyCtrl Enemy (string sprite) {
+	// The live enemies under EnemyParent whose sprite starts with the given name.
+	public static IEnumerable<Game_EnemyCtrl> Enemies (string sprite) {
 		foreach (Transform t in GameObject.Find ("EnemyParent").transform)
 			if (t.GetComponent<SpriteRenderer> ().sprite?.name.StartsWith (sprite) == true)
-				return t.GetComponent<Game_EnemyCtrl> ();
+				yield return t.GetComponent<Game_EnemyCtrl> ();
+	}
+
+	// The first of them, or null.
+	public static Game_EnemyCtrl Enemy (string sprite) {
+		foreach (Game_EnemyCtrl enemy in Enemies (sprite))
+			return enemy;
 		return null;
 	}
 
