@@ -27,7 +27,7 @@ public class Over_ButtonCtrl : MonoBehaviour {
 		// changes.
 		if (puttonnum == -1) {
 			if (Input.GetMouseButtonDown (0)) {
-				mpos = (Vector2)Camera.main.ScreenToWorldPoint (Input.mousePosition);
+				mpos = Camera.main.ScreenToWorldPoint (Input.mousePosition);
 				col = Physics2D.OverlapPoint (mpos);
 				if (col != null) {
 					if (col.gameObject.tag == "Button_Continue") {

@@ -61,7 +61,7 @@ public class SSel_ButtonCtrl : MonoBehaviour {
 	void Update () {
 		if (puttonnum == -1) {
 			if (Input.GetMouseButtonDown (0)) {
-				mpos = (Vector2)Camera.main.ScreenToWorldPoint (Input.mousePosition);
+				mpos = Camera.main.ScreenToWorldPoint (Input.mousePosition);
 				col = Physics2D.OverlapPoint (mpos);
 				if (col != null) {
 					// These four tags pick characters 0 to 3 here; the tag names do not match the

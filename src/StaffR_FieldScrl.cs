@@ -1,8 +1,8 @@
 using UnityEngine;
 
 public class StaffR_FieldScrl : MonoBehaviour {
-	private int pbn = 0;
-	private int pbc = 0;
+	private int puttonnum = 0;
+	private int puttonwait = 0;
 	private int fldw = 0;
 	private int fldh = 0;
 	private float scrx = 0.0f;
@@ -249,12 +249,10 @@ public class StaffR_FieldScrl : MonoBehaviour {
 
 	// Use this for initialization
 	void Start() {
-		for (int y = 0; y < 4; y++) {
-			myOB[0] = GameObject.Find ("Mona");
-			myOB[1] = GameObject.Find ("Giko");
-			myOB[2] = GameObject.Find ("Moraler");
-			myOB[3] = GameObject.Find ("Ci");
-		}
+		myOB[0] = GameObject.Find ("Mona");
+		myOB[1] = GameObject.Find ("Giko");
+		myOB[2] = GameObject.Find ("Moraler");
+		myOB[3] = GameObject.Find ("Ci");
 		mainBGP = GameObject.Find("BGParent_Main").GetComponent<BGParent>();
 		backBGP = GameObject.Find("BGParent_Back").GetComponent<BGParent>();
 		soundM = GameObject.Find("SoundManager").GetComponent<SoundManager>();
@@ -287,9 +285,9 @@ public class StaffR_FieldScrl : MonoBehaviour {
 		}
 		backBGP.PrioBG(160);
 		soundM.bgmPlay(9, 0.5f);
-		pbn = -1;
+		puttonnum = -1;
 		// 46 makes the first decrement land on 45, which starts the fade-out at once.
-		pbc = 46;
+		puttonwait = 46;
 		scrx = 0.0f;
 		// Starts at -1 so the first Update raises it to 0 and shows entry 0 on the first frame.
 		srt = -1;
@@ -319,19 +317,19 @@ public class StaffR_FieldScrl : MonoBehaviour {
 		// The offset wraps every 480 units for the main layer and every 208 for the back layer.
 		// Both advance 3 per frame, so the loop is seamless only if those widths match the tiled
 		// pattern.
-		mainBGP.GetComponent<BGParent>().OfsBG(new Vector3((-(scrx % 480) - 200) * 0.01f, -1.2f, 0));
-		backBGP.GetComponent<BGParent>().OfsBG(new Vector3((-(scrx % 208) - 200) * 0.01f, -1.2f, 0));
+		mainBGP.OfsBG(new Vector3((-(scrx % 480) - 200) * 0.01f, -1.2f, 0));
+		backBGP.OfsBG(new Vector3((-(scrx % 208) - 200) * 0.01f, -1.2f, 0));
 		if (endf == true) {
-			if (pbn == -1) {
+			if (puttonnum == -1) {
 				if (Input.GetMouseButtonDown(0) == true) {
 					soundM.sePlay(2, 0.75f);
-					pbn = 0;
+					puttonnum = 0;
 				}
 			} else {
-				pbc = pbc - 1;
-				if (pbc == 45) {
+				puttonwait = puttonwait - 1;
+				if (puttonwait == 45) {
 					FadeChange.isFadeOut = true;
-				} else if (pbc <= 0) {
+				} else if (puttonwait <= 0) {
 					DontDestroyOnLoad(GameObject.Find("SoundManager"));
 					Application.LoadLevel("ssel");
 				}
@@ -339,19 +337,18 @@ public class StaffR_FieldScrl : MonoBehaviour {
 		} else {
 			srt = srt + 1;
 			if (srt % 32 == 0) {
-				// srt / 32 is already integer division; the check above makes it exact.
-				if (b_staff[Mathf.FloorToInt(srt / 32)] == "*****") {
+				if (b_staff[srt / 32] == "*****") {
 					endf = true;
 					GameObject.Find("CharParent_TFP").GetComponent<CharParent>().SetText("THANKS FOR PLAYING!!", 1, 1, 1);
 					GameObject.Find("CharParent_PB").GetComponent<CharParent>().SetText("PRESENTED BY", 1, 1, 1);
 					GameObject.Find("CharParent_TJ").GetComponent<CharParent>().SetText("RK-482730", 0.25f, 1, 1);
-				} else if (b_staff[Mathf.FloorToInt(srt / 32)] != "") {
+				} else if (b_staff[srt / 32] != "") {
 					GameObject cpsr = Resources.Load("Prefabs/CharParent_SR") as GameObject;
 					GameObject cpsrSP = Object.Instantiate<GameObject>(cpsr);
 					// Centres the text on x 0.72, at 0.04 per half character: 5 letters give -0.16
 					// + 0.72 = 0.56.
-					cpsrSP.transform.position = new Vector3((-(b_staff[Mathf.FloorToInt(srt / 32)].Length - 1) * 0.04f) + 0.72f, -1.52f, 0);
-					cpsrSP.GetComponent<CharParent>().SetText(b_staff[Mathf.FloorToInt(srt / 32)], 1, 1, 1);
+					cpsrSP.transform.position = new Vector3((-(b_staff[srt / 32].Length - 1) * 0.04f) + 0.72f, -1.52f, 0);
+					cpsrSP.GetComponent<CharParent>().SetText(b_staff[srt / 32], 1, 1, 1);
 				}
 			}
 			// 26 must match the number of triples in b_object.
