@@ -283,11 +283,11 @@ public class Game_MyCtrl : MonoBehaviour
 						if(mychr==1){
 							// For mychr 1 the counter stops at (pfats/3)*2+1 until the thrown yoyo
 							// is caught, which moves it on (Game_EnemyCtrl.OnTriggerStay2D).
-							if(myatt!=Mathf.FloorToInt(pfats/3)*2+1){
+							if(myatt!=pfats/3*2+1){
 								myatt++;
 							}
 						}else if(mychr==2){
-							if(myatt<Mathf.FloorToInt(pfats/3)*8){
+							if(myatt<pfats/3*8){
 								myatt++;
 							}
 						}else{
@@ -295,8 +295,7 @@ public class Game_MyCtrl : MonoBehaviour
 						}
 						// The hit is spawned at the (pfats/3)*2 frame. For example, with pfats 12
 						// it spawns at frame 8 and the attack ends at 12.
-						if(myatt==Mathf.FloorToInt(pfats/3)*2){
-							GameObject en;
+						if(myatt==pfats/3*2){
 							float b;
 							// While crouched (b=1) the spawned hit moves down 6, or down 8 for the
 							// upward shot.
@@ -309,36 +308,36 @@ public class Game_MyCtrl : MonoBehaviour
 								case 0:
 									soundM.sePlay(6,0.75f);
 									if(myh==1){
-										en=enpEB.EnemyBorn(-1,42,myx+12,myy-3-b*6,false,0);
+										enpEB.EnemyBorn(-1,42,myx+12,myy-3-b*6,false,0);
 									}else{
-										en=enpEB.EnemyBorn(-1,42,myx-12,myy-3-b*6,false,1);
+										enpEB.EnemyBorn(-1,42,myx-12,myy-3-b*6,false,1);
 									}
 									break;
 								case 1:
 									soundM.sePlay(8,0.75f);
 									switch(myath){
 										case 0:
-											en=enpEB.EnemyBorn(-1,44,myx,myy+10-b*8,false,3);
+											enpEB.EnemyBorn(-1,44,myx,myy+10-b*8,false,3);
 											break;
 										case 1:
 											if(myh==1){
-												en=enpEB.EnemyBorn(-1,44,myx+10,myy-3-b*6,false,2);
+												enpEB.EnemyBorn(-1,44,myx+10,myy-3-b*6,false,2);
 											}else{
-												en=enpEB.EnemyBorn(-1,44,myx-10,myy-3-b*6,false,4);
+												enpEB.EnemyBorn(-1,44,myx-10,myy-3-b*6,false,4);
 											}
 											break;
 										case 2:
 											if(myh==1){
-												en=enpEB.EnemyBorn(-1,44,myx+10,myy-3-b*6,false,1);
+												enpEB.EnemyBorn(-1,44,myx+10,myy-3-b*6,false,1);
 											}else{
-												en=enpEB.EnemyBorn(-1,44,myx-10,myy-3-b*6,false,5);
+												enpEB.EnemyBorn(-1,44,myx-10,myy-3-b*6,false,5);
 											}
 											break;
 										case 3:
 											if(myh==1){
-												en=enpEB.EnemyBorn(-1,44,myx+10,myy-3-b*6,false,0);
+												enpEB.EnemyBorn(-1,44,myx+10,myy-3-b*6,false,0);
 											}else{
-												en=enpEB.EnemyBorn(-1,44,myx-10,myy-3-b*6,false,6);
+												enpEB.EnemyBorn(-1,44,myx-10,myy-3-b*6,false,6);
 											}
 											break;
 									}
@@ -346,9 +345,9 @@ public class Game_MyCtrl : MonoBehaviour
 								case 2:
 									soundM.sePlay(9,0.75f);
 									if(myh==1){
-										en=enpEB.EnemyBorn(-1,46,myx+22,myy+1-b*6,false,0);
+										enpEB.EnemyBorn(-1,46,myx+22,myy+1-b*6,false,0);
 									}else{
-										en=enpEB.EnemyBorn(-1,46,myx-22,myy+1-b*6,false,1);
+										enpEB.EnemyBorn(-1,46,myx-22,myy+1-b*6,false,1);
 									}
 									break;
 								case 3:
@@ -357,9 +356,9 @@ public class Game_MyCtrl : MonoBehaviour
 									// of the myatc<=0 test below.
 									myatc++;
 									if(myh==1){
-										en=enpEB.EnemyBorn(-1,48,myx+10,myy-3-b*6,false,0);
+										enpEB.EnemyBorn(-1,48,myx+10,myy-3-b*6,false,0);
 									}else{
-										en=enpEB.EnemyBorn(-1,48,myx-10,myy-3-b*6,false,1);
+										enpEB.EnemyBorn(-1,48,myx-10,myy-3-b*6,false,1);
 									}
 									break;
 							}
@@ -370,7 +369,7 @@ public class Game_MyCtrl : MonoBehaviour
 						}
 					}else if(myatn==2){
 						if(mychr==1){
-							if(myatt!=Mathf.FloorToInt(pfats/3)*4+1){
+							if(myatt!=pfats/3*4+1){
 								myatt++;
 							}
 						}else{
@@ -379,17 +378,15 @@ public class Game_MyCtrl : MonoBehaviour
 						// The special for mychr 2 spawns its hit at (pfats/3)*8 and ends only
 						// after landing, then gives 60 frames of invincibility.
 						if(mychr==2){
-							if(myatt==Mathf.FloorToInt(pfats/3)*8){
-								GameObject en;
+							if(myatt==pfats/3*8){
 								soundM.sePlay(10,0.75f);
 								if(myh==1){
-									en=enpEB.EnemyBorn(-1,47,myx+8,myy-4,false,0);
+									enpEB.EnemyBorn(-1,47,myx+8,myy-4,false,0);
 								}else{
-									en=enpEB.EnemyBorn(-1,47,myx-8,myy-4,false,1);
+									enpEB.EnemyBorn(-1,47,myx-8,myy-4,false,1);
 								}
 							}
-						}else if(myatt==Mathf.FloorToInt(pfats/3)*4){
-							GameObject en;
+						}else if(myatt==pfats/3*4){
 							float b;
 							if(mys){
 								b=1.0f;
@@ -400,36 +397,36 @@ public class Game_MyCtrl : MonoBehaviour
 								case 0:
 									soundM.sePlay(7,0.75f);
 									if(myh==1){
-										en=enpEB.EnemyBorn(-1,43,myx+18,myy-3-b*6,false,0);
+										enpEB.EnemyBorn(-1,43,myx+18,myy-3-b*6,false,0);
 									}else{
-										en=enpEB.EnemyBorn(-1,43,myx-18,myy-3-b*6,false,1);
+										enpEB.EnemyBorn(-1,43,myx-18,myy-3-b*6,false,1);
 									}
 									break;
 								case 1:
 									soundM.sePlay(9,0.75f);
 									switch(myath){
 										case 0:
-											en=enpEB.EnemyBorn(-1,45,myx,myy+18-b*8,false,3);
+											enpEB.EnemyBorn(-1,45,myx,myy+18-b*8,false,3);
 											break;
 										case 1:
 											if(myh==1){
-												en=enpEB.EnemyBorn(-1,45,myx+18,myy-3-b*6,false,2);
+												enpEB.EnemyBorn(-1,45,myx+18,myy-3-b*6,false,2);
 											}else{
-												en=enpEB.EnemyBorn(-1,45,myx-18,myy-3-b*6,false,4);
+												enpEB.EnemyBorn(-1,45,myx-18,myy-3-b*6,false,4);
 											}
 											break;
 										case 2:
 											if(myh==1){
-												en=enpEB.EnemyBorn(-1,45,myx+18,myy-3-b*6,false,1);
+												enpEB.EnemyBorn(-1,45,myx+18,myy-3-b*6,false,1);
 											}else{
-												en=enpEB.EnemyBorn(-1,45,myx-18,myy-3-b*6,false,5);
+												enpEB.EnemyBorn(-1,45,myx-18,myy-3-b*6,false,5);
 											}
 											break;
 										case 3:
 											if(myh==1){
-												en=enpEB.EnemyBorn(-1,45,myx+18,myy-3-b*6,false,0);
+												enpEB.EnemyBorn(-1,45,myx+18,myy-3-b*6,false,0);
 											}else{
-												en=enpEB.EnemyBorn(-1,45,myx-18,myy-3-b*6,false,6);
+												enpEB.EnemyBorn(-1,45,myx-18,myy-3-b*6,false,6);
 											}
 											break;
 									}
@@ -443,18 +440,18 @@ public class Game_MyCtrl : MonoBehaviour
 							}
 						}
 						if(mychr==1){
-							if(myatt>=Mathf.FloorToInt(pfats/3)*5){
+							if(myatt>=pfats/3*5){
 								myatn=0;
 								myatt=0;
 							}
 						}else if(mychr==2){
-							if((myatt>=Mathf.FloorToInt(pfats/3)*8)&&(myj==0)){
+							if((myatt>=pfats/3*8)&&(myj==0)){
 								myatn=0;
 								myatt=0;
 								mymutd=60;
 							}
 						}else{
-							if(myatt>=Mathf.FloorToInt(pfats/3)*7){
+							if(myatt>=pfats/3*7){
 								myatn=0;
 								myatt=0;
 							}
@@ -622,7 +619,7 @@ public class Game_MyCtrl : MonoBehaviour
 					if((mychr==2)&&(myatn==2)){
 						// This replaces normal gravity: the special for mychr 2 rises at 4.5 until
 						// its hit frame, then drops at 8.
-						if(myatt<Mathf.FloorToInt(pfats/3)*8){
+						if(myatt<pfats/3*8){
 							mycvy=4.5f;
 						}else{
 							mycvy=-8.0f;
@@ -673,19 +670,19 @@ public class Game_MyCtrl : MonoBehaviour
 					}else if(myj==0){
 						if(myatn!=0){
 							if(mychr==1){
-								if(myatt<Mathf.FloorToInt(pfats/3)*myatn){
+								if(myatt<pfats/3*myatn){
 									if(mys){
 										anic=15;
 									}else{
 										anic=9;
 									}
-								}else if(myatt<Mathf.FloorToInt(pfats/3)*myatn*2){
+								}else if(myatt<pfats/3*myatn*2){
 									if(mys){
 										anic=15;
 									}else{
 										anic=10;
 									}
-								}else if(myatt<Mathf.FloorToInt(pfats/3)*myatn*2+2){
+								}else if(myatt<pfats/3*myatn*2+2){
 									if(myath==0){
 										anic=19;
 									}else if(mys){
@@ -701,19 +698,19 @@ public class Game_MyCtrl : MonoBehaviour
 									}
 								}
 							}else if((mychr==3)&&(myatn==2)){
-								if(myatt<Mathf.FloorToInt(pfats/3)*4){
+								if(myatt<pfats/3*4){
 									anic=19;
 								}else{
 									anic=20;
 								}
 							}else{
-								if(myatt<Mathf.FloorToInt(pfats/3)*myatn){
+								if(myatt<pfats/3*myatn){
 									if(mys){
 										anic=15;
 									}else{
 										anic=9;
 									}
-								}else if(myatt<Mathf.FloorToInt(pfats/3)*myatn*2){
+								}else if(myatt<pfats/3*myatn*2){
 									if(mys){
 										anic=15;
 									}else{
@@ -750,11 +747,11 @@ public class Game_MyCtrl : MonoBehaviour
 					}else{
 						if(myatn!=0){
 							if(mychr==1){
-								if(myatt<Mathf.FloorToInt(pfats/3)*myatn){
+								if(myatt<pfats/3*myatn){
 									anic=12;
-								}else if(myatt<Mathf.FloorToInt(pfats/3)*myatn*2){
+								}else if(myatt<pfats/3*myatn*2){
 									anic=13;
-								}else if(myatt<Mathf.FloorToInt(pfats/3)*myatn*2+2){
+								}else if(myatt<pfats/3*myatn*2+2){
 									if(myath==0){
 										anic=20;
 									}else{
@@ -764,23 +761,23 @@ public class Game_MyCtrl : MonoBehaviour
 									anic=13;
 								}
 							}else if((mychr==2)&&(myatn==2)){
-								if(myatt<Mathf.FloorToInt(pfats/3)*7){
+								if(myatt<pfats/3*7){
 									anic=19;
-								}else if(myatt<Mathf.FloorToInt(pfats/3)*8){
+								}else if(myatt<pfats/3*8){
 									anic=20;
 								}else{
 									anic=14;
 								}
 							}else if((mychr==3)&&(myatn==2)){
-								if(myatt<Mathf.FloorToInt(pfats/3)*4){
+								if(myatt<pfats/3*4){
 									anic=19;
 								}else{
 									anic=20;
 								}
 							}else{
-								if(myatt<Mathf.FloorToInt(pfats/3)*myatn){
+								if(myatt<pfats/3*myatn){
 									anic=12;
-								}else if(myatt<Mathf.FloorToInt(pfats/3)*myatn*2){
+								}else if(myatt<pfats/3*myatn*2){
 									anic=13;
 								}else{
 									anic=14;
