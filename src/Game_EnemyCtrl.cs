@@ -120,7 +120,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 						case 13:
 						case 14: SaitamaS(); break;
 						case 15: Tsun(); break;
-						case 16: MiniCoocke(); break;
+						case 16: MiniCookle(); break;
 						case 17: LandMine(); break;
 						case 18: Burner0(); break;
 						case 19: Buttery(); break;
@@ -177,8 +177,8 @@ public class Game_EnemyCtrl : MonoBehaviour
 					}
 				}
 				// Attached pieces (49, 58, 59, 63, 64) stop here once their parent is gone. This
-				// keeps line 180 from reading GetDie on a null parent, and it also skips the
-				// transform sync for that frame.
+				// keeps the cull check below from reading GetDie on a null parent, and it also
+				// skips the transform sync for that frame.
 				if(enn == 49 || enn == 58 || enn == 59 || enn == 63 || enn == 64)
 				{
 					if(enp == null)
@@ -472,7 +472,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 				break;
 			case 1:
 				anit = (anit + 1)%10;
-				anic = Mathf.FloorToInt(anit/2);
+				anic = anit/2;
 				enSR.sprite = JienS_Chr[anic];
 				if(encvx >= 0f)
 				{
@@ -716,16 +716,15 @@ public class Game_EnemyCtrl : MonoBehaviour
 					if(ena[2] == 15)
 					{
 						soundM.sePlay(8, 0.75f);
-						GameObject enob;
 						if(enx <= Game_MyCtrl.myx)
 						{
 							// The spawn is given this gameObject as its parent. Teal follows it
 							// and is removed when this object leaves state 1.
-							enob = enpEB.EnemyBorn(-1, 49, enx+24, eny+4, false, 0, 0, gameObject);
+							enpEB.EnemyBorn(-1, 49, enx+24, eny+4, false, 0, 0, gameObject);
 						}
 						else
 						{
-							enob = enpEB.EnemyBorn(-1, 49, enx-24, eny+4, false, 0, 0, gameObject);
+							enpEB.EnemyBorn(-1, 49, enx-24, eny+4, false, 0, 0, gameObject);
 						}
 					}
 					else if(ena[2] == 0)
@@ -869,16 +868,15 @@ public class Game_EnemyCtrl : MonoBehaviour
 					if(ena[2] == 40 || ena[2] == 70 || ena[2] == 100)
 					{
 						soundM.sePlay(17, 0.75f);
-						GameObject enob;
 						if(enx <= Game_MyCtrl.myx)
 						{
 							// Phase 0 shoots from y+5 and phase 2 from y-3, so the height
 							// alternates.
-							enob = enpEB.EnemyBorn(-1, 50, enx+10, eny+5-ena[1]*4, false, 0, 0, null);
+							enpEB.EnemyBorn(-1, 50, enx+10, eny+5-ena[1]*4, false, 0, 0, null);
 						}
 						else
 						{
-							enob = enpEB.EnemyBorn(-1, 50, enx-10, eny+5-ena[1]*4, false, 1, 0, null);
+							enpEB.EnemyBorn(-1, 50, enx-10, eny+5-ena[1]*4, false, 1, 0, null);
 						}
 					}
 					else if(ena[2] == 0)
@@ -967,14 +965,13 @@ public class Game_EnemyCtrl : MonoBehaviour
 					if(ena[2] == 0)
 					{
 						soundM.sePlay(18, 0.75f);
-						GameObject enob;
 						if(enx <= Game_MyCtrl.myx)
 						{
-							enob = enpEB.EnemyBorn(-1, 51, enx+14, eny-4, false, 0, 0, null);
+							enpEB.EnemyBorn(-1, 51, enx+14, eny-4, false, 0, 0, null);
 						}
 						else
 						{
-							enob = enpEB.EnemyBorn(-1, 51, enx-14, eny-4, false, 1, 0, null);
+							enpEB.EnemyBorn(-1, 51, enx-14, eny-4, false, 1, 0, null);
 						}
 						ena[1] = 1;
 						ena[2] = 100;
@@ -1099,13 +1096,12 @@ public class Game_EnemyCtrl : MonoBehaviour
 							soundM.sePlay(17, 0.75f);
 							ena[1] = 0;
 							ena[2] = 90;
-							GameObject enob;
-							enob = enpEB.EnemyBorn(-1, 52, enx-20, eny+12, false, 0, 0, null);
-							enob = enpEB.EnemyBorn(-1, 52, enx-20, eny+12, false, 1, 0, null);
-							enob = enpEB.EnemyBorn(-1, 52, enx-20, eny+12, false, 2, 0, null);
-							enob = enpEB.EnemyBorn(-1, 52, enx+20, eny+12, false, 3, 0, null);
-							enob = enpEB.EnemyBorn(-1, 52, enx+20, eny+12, false, 4, 0, null);
-							enob = enpEB.EnemyBorn(-1, 52, enx+20, eny+12, false, 5, 0, null);
+							enpEB.EnemyBorn(-1, 52, enx-20, eny+12, false, 0, 0, null);
+							enpEB.EnemyBorn(-1, 52, enx-20, eny+12, false, 1, 0, null);
+							enpEB.EnemyBorn(-1, 52, enx-20, eny+12, false, 2, 0, null);
+							enpEB.EnemyBorn(-1, 52, enx+20, eny+12, false, 3, 0, null);
+							enpEB.EnemyBorn(-1, 52, enx+20, eny+12, false, 4, 0, null);
+							enpEB.EnemyBorn(-1, 52, enx+20, eny+12, false, 5, 0, null);
 						}
 					}
 					break;
@@ -1224,7 +1220,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 
 			case 2:
 				anit = (anit + 1)%8;
-				anic = Mathf.FloorToInt(anit/2) + 7;
+				anic = anit/2 + 7;
 
 				enSR.sprite = SaitamaL_Chr[anic];
 				if(encvx == 0f)
@@ -1271,14 +1267,13 @@ public class Game_EnemyCtrl : MonoBehaviour
 					if(ena[2] == 52)
 					{
 						soundM.sePlay(9, 0.75f);
-						GameObject enob;
 						if(enx <= Game_MyCtrl.myx)
 						{
-							enob = enpEB.EnemyBorn(-1, 46, enx+22, eny, false, 0, 0, null);
+							enpEB.EnemyBorn(-1, 46, enx+22, eny, false, 0, 0, null);
 						}
 						else
 						{
-							enob = enpEB.EnemyBorn(-1, 46, enx-22, eny, false, 1, 0, null);
+							enpEB.EnemyBorn(-1, 46, enx-22, eny, false, 1, 0, null);
 						}
 					}
 					else if(ena[2] == 0)
@@ -1427,14 +1422,13 @@ public class Game_EnemyCtrl : MonoBehaviour
 						if(ena[2] == 5 || ena[2] == 20)
 						{
 							soundM.sePlay(6, 0.75f);
-							GameObject enob;
 							if(enx <= Game_MyCtrl.myx)
 							{
-								enob = enpEB.EnemyBorn(-1, 42, enx+12, eny-4, false, 0, 0, null);
+								enpEB.EnemyBorn(-1, 42, enx+12, eny-4, false, 0, 0, null);
 							}
 							else
 							{
-								enob = enpEB.EnemyBorn(-1, 42, enx-12, eny-4, false, 1, 0, null);
+								enpEB.EnemyBorn(-1, 42, enx-12, eny-4, false, 1, 0, null);
 							}
 						}
 						else if(ena[2] == 0)
@@ -1448,8 +1442,8 @@ public class Game_EnemyCtrl : MonoBehaviour
 					if(ena[2] == 0)
 					{
 						// While rolling, the box becomes 18x18 centred. eny is shifted so the feet
-						// stay on the ground across the box change. The reverse shift is applied
-						// at line 1384.
+						// stay on the ground across the box change. The shift back is applied
+						// when the roll ends.
 						px = 0;
 						py = 0;
 						w = 18;
@@ -1676,14 +1670,13 @@ public class Game_EnemyCtrl : MonoBehaviour
 						if(ena[2] == 7)
 						{
 							soundM.sePlay(6, 0.75f);
-							GameObject enob;
 							if(enx <= Game_MyCtrl.myx)
 							{
-								enob = enpEB.EnemyBorn(-1, 53, enx+10, eny-4, false, 0, 0, null);
+								enpEB.EnemyBorn(-1, 53, enx+10, eny-4, false, 0, 0, null);
 							}
 							else
 							{
-								enob = enpEB.EnemyBorn(-1, 53, enx-10, eny-4, false, 1, 0, null);
+								enpEB.EnemyBorn(-1, 53, enx-10, eny-4, false, 1, 0, null);
 							}
 						}
 					}
@@ -1713,7 +1706,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 	/// Guarded while idle. The guard drops while it attacks: a ranged throw (54) or a close slash
 	/// (46).
 	/// </summary>
-	private void MiniCoocke() //ミニクックル
+	private void MiniCookle() //ミニクックル
 	{
 		if(ent == 0)
 		{
@@ -1804,14 +1797,13 @@ public class Game_EnemyCtrl : MonoBehaviour
 					if(ena[2] == 35)
 					{
 						soundM.sePlay(8, 0.75f);
-						GameObject enob;
 						if(enx <= Game_MyCtrl.myx)
 						{
-							enob = enpEB.EnemyBorn(-1, 54, enx+14, eny, false, 0, 0, null);
+							enpEB.EnemyBorn(-1, 54, enx+14, eny, false, 0, 0, null);
 						}
 						else
 						{
-							enob = enpEB.EnemyBorn(-1, 54, enx-14, eny, false, 1, 0, null);
+							enpEB.EnemyBorn(-1, 54, enx-14, eny, false, 1, 0, null);
 						}
 					}
 					else if(ena[2] == 0)
@@ -1834,14 +1826,13 @@ public class Game_EnemyCtrl : MonoBehaviour
 					if(ena[2] == 34)
 					{
 						soundM.sePlay(9, 0.75f);
-						GameObject enob;
 						if(enx <= Game_MyCtrl.myx)
 						{
-							enob = enpEB.EnemyBorn(-1, 46, enx+22, eny, false, 0, 0, null);
+							enpEB.EnemyBorn(-1, 46, enx+22, eny, false, 0, 0, null);
 						}
 						else
 						{
-							enob = enpEB.EnemyBorn(-1, 46, enx-22, eny, false, 1, 0, null);
+							enpEB.EnemyBorn(-1, 46, enx-22, eny, false, 1, 0, null);
 						}
 					}
 					else if(ena[2] == 0)
@@ -1932,10 +1923,9 @@ public class Game_EnemyCtrl : MonoBehaviour
 					if(ena[2] == 0)
 					{
 						soundM.sePlay(12, 0.75f);
-						GameObject enob;
 						// act0 = 2 makes the explosion three times base scale, through
 						// (act0+1)*0.01 in EBorn.
-						enob = enpEB.EnemyBorn(-1, 69, enx+px, eny+py, false, 2, 0, null);
+						enpEB.EnemyBorn(-1, 69, enx+px, eny+py, false, 2, 0, null);
 						DestroyEnemy();
 						return;
 					}
@@ -2040,14 +2030,13 @@ public class Game_EnemyCtrl : MonoBehaviour
 			if(ena[2] == 0)
 			{
 				soundM.sePlay(17, 0.375f);
-				GameObject enob;
 				if(ena[0] == 0f)
 				{
-					enob = enpEB.EnemyBorn(-1, 55, enx+16, eny, false, 0, 0, null);
+					enpEB.EnemyBorn(-1, 55, enx+16, eny, false, 0, 0, null);
 				}
 				else
 				{
-					enob = enpEB.EnemyBorn(-1, 55, enx-16, eny, false, 1, 0, null);
+					enpEB.EnemyBorn(-1, 55, enx-16, eny, false, 1, 0, null);
 				}
 				ena[2] = Random.Range(0, 10)*6+60;
 			}
@@ -2360,14 +2349,13 @@ public class Game_EnemyCtrl : MonoBehaviour
 					if(ena[2] == 28 || ena[2] == 49 || ena[2] == 70)
 					{
 						soundM.sePlay(6, 0.75f);
-						GameObject enob;
 						if(enx <= Game_MyCtrl.myx)
 						{
-							enob = enpEB.EnemyBorn(-1, 53, enx+10, eny-4, false, 0, 0, null);
+							enpEB.EnemyBorn(-1, 53, enx+10, eny-4, false, 0, 0, null);
 						}
 						else
 						{
-							enob = enpEB.EnemyBorn(-1, 53, enx-10, eny-4, false, 1, 0, null);
+							enpEB.EnemyBorn(-1, 53, enx-10, eny-4, false, 1, 0, null);
 						}
 					}
 					else if(ena[2] == 0)
@@ -2499,7 +2487,6 @@ public class Game_EnemyCtrl : MonoBehaviour
 		}
 		envx = 0f;
 		envy = 0f;
-		GameObject enob;
 		if(endie == false)
 		{
 			switch((int)ena[1])
@@ -2711,11 +2698,11 @@ public class Game_EnemyCtrl : MonoBehaviour
 						soundM.sePlay(8, 0.75f);
 						if(enx <= Game_MyCtrl.myx)
 						{
-							enob = enpEB.EnemyBorn(-1, 57, enx+14, eny-4, false, 0, 0, null);
+							enpEB.EnemyBorn(-1, 57, enx+14, eny-4, false, 0, 0, null);
 						}
 						else
 						{
-							enob = enpEB.EnemyBorn(-1, 57, enx-14, eny-4, false, 1, 0, null);
+							enpEB.EnemyBorn(-1, 57, enx-14, eny-4, false, 1, 0, null);
 						}
 					}
 					else if(ena[2] == 0)
@@ -2736,11 +2723,11 @@ public class Game_EnemyCtrl : MonoBehaviour
 							// The volley spawns knives (56) with ena[0] 0..7 when facing right, or
 							// 8..15 when facing left. That gives KnifeP speeds of 0.6 to 4.8
 							// px/frame.
-							enob = enpEB.EnemyBorn(-1, 56, enx+10, eny+8, false, 7-Mathf.FloorToInt((ena[2] - 20)/15), 0, null);
+							enpEB.EnemyBorn(-1, 56, enx+10, eny+8, false, 7-Mathf.FloorToInt((ena[2] - 20)/15), 0, null);
 						}
 						else
 						{
-							enob = enpEB.EnemyBorn(-1, 56, enx-10, eny+8, false, 7-Mathf.FloorToInt((ena[2] - 20)/15)+8, 0, null);
+							enpEB.EnemyBorn(-1, 56, enx-10, eny+8, false, 7-Mathf.FloorToInt((ena[2] - 20)/15)+8, 0, null);
 						}
 					}
 					else if(ena[2] == 0)
@@ -2790,7 +2777,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 			encvy = 0f;
 			ena[1] = 0;
 			ena[2] = 30;
-			GameObject enob = enpEB.EnemyBorn(-1, 58, enx-7, eny-20, false, 0, 0, gameObject);
+			enpEB.EnemyBorn(-1, 58, enx-7, eny-20, false, 0, 0, gameObject);
 			// Drawn under the attached pieces, which use sortingOrder 202 and 203.
 			enSR.sortingOrder = 199;
 			enSR.flipX = false;
@@ -2926,7 +2913,6 @@ public class Game_EnemyCtrl : MonoBehaviour
 		}
 		envx = 0f;
 		envy = 0f;
-		GameObject enob;
 		if(endie == false)
 		{
 			switch((int)ena[1])
@@ -3108,11 +3094,11 @@ public class Game_EnemyCtrl : MonoBehaviour
 						soundM.sePlay(9, 0.75f);
 						if(enx <= Game_MyCtrl.myx)
 						{
-							enob = enpEB.EnemyBorn(-1, 64, enx+32, eny-12, false, 0, 0, gameObject);
+							enpEB.EnemyBorn(-1, 64, enx+32, eny-12, false, 0, 0, gameObject);
 						}
 						else
 						{
-							enob = enpEB.EnemyBorn(-1, 64, enx-32, eny-12, false, 0, 0, gameObject);
+							enpEB.EnemyBorn(-1, 64, enx-32, eny-12, false, 0, 0, gameObject);
 						}
 					}
 					else if(ena[2] == 0)
@@ -3129,7 +3115,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 						soundM.sePlay(12, 0.75f);
 						// Each landing of the stomp makes an explosion at the bottom edge of the
 						// box.
-						enob = enpEB.EnemyBorn(-1, 69, enx+px, eny+py-h/2, false, 1, 0, null);
+						enpEB.EnemyBorn(-1, 69, enx+px, eny+py-h/2, false, 1, 0, null);
 						ena[2]--;
 						encvx = Mathf.Sign(Game_MyCtrl.myx - enx)*2;
 						encvy = 5.625f;
@@ -3190,7 +3176,6 @@ public class Game_EnemyCtrl : MonoBehaviour
 		}
 		envx = 0f;
 		envy = 0f;
-		GameObject enob;
 		if(endie == false)
 		{
 			switch((int)ena[1])
@@ -3404,11 +3389,11 @@ public class Game_EnemyCtrl : MonoBehaviour
 						soundM.sePlay(6, 0.75f);
 						if(enx <= Game_MyCtrl.myx)
 						{
-							enob = enpEB.EnemyBorn(-1, 42, enx+16, eny, false, 0, 0, null);
+							enpEB.EnemyBorn(-1, 42, enx+16, eny, false, 0, 0, null);
 						}
 						else
 						{
-							enob = enpEB.EnemyBorn(-1, 42, enx-16, eny, false, 1, 0, null);
+							enpEB.EnemyBorn(-1, 42, enx-16, eny, false, 1, 0, null);
 						}
 					}
 					else if(ena[2] == 0)
@@ -3429,11 +3414,11 @@ public class Game_EnemyCtrl : MonoBehaviour
 						{
 							if(enx <= Game_MyCtrl.myx)
 							{
-								enob = enpEB.EnemyBorn(-1, 65, enx+22, eny, false, 0, 0, null);
+								enpEB.EnemyBorn(-1, 65, enx+22, eny, false, 0, 0, null);
 							}
 							else
 							{
-								enob = enpEB.EnemyBorn(-1, 65, enx-22, eny, false, 1, 0, null);
+								enpEB.EnemyBorn(-1, 65, enx-22, eny, false, 1, 0, null);
 							}
 						}
 						else
@@ -3441,11 +3426,11 @@ public class Game_EnemyCtrl : MonoBehaviour
 							if(enx <= Game_MyCtrl.myx)
 							{
 								// Phase 5 launches a Moukoneyo (2) instead of a cannon shell.
-								enob = enpEB.EnemyBorn(-1, 2, enx+22, eny-10, false, 0, 0, null);
+								enpEB.EnemyBorn(-1, 2, enx+22, eny-10, false, 0, 0, null);
 							}
 							else
 							{
-								enob = enpEB.EnemyBorn(-1, 2, enx-22, eny-10, false, 1, 0, null);
+								enpEB.EnemyBorn(-1, 2, enx-22, eny-10, false, 1, 0, null);
 							}
 						}
 					}
@@ -3500,7 +3485,6 @@ public class Game_EnemyCtrl : MonoBehaviour
 		}
 		envx = 0f;
 		envy = 0f;
-		GameObject enob;
 		if(endie == false)
 		{
 			switch((int)ena[1])
@@ -3643,22 +3627,22 @@ public class Game_EnemyCtrl : MonoBehaviour
 						soundM.sePlay(23, 0.75f);
 						if(enx <= Game_MyCtrl.myx)
 						{
-							enob = enpEB.EnemyBorn(-1, 66, enx-3, eny-8, false, 0, 0, gameObject);
+							enpEB.EnemyBorn(-1, 66, enx-3, eny-8, false, 0, 0, gameObject);
 						}
 						else
 						{
-							enob = enpEB.EnemyBorn(-1, 66, enx+3, eny-8, false, 0, 0, gameObject);
+							enpEB.EnemyBorn(-1, 66, enx+3, eny-8, false, 0, 0, gameObject);
 						}
 						if(enlife <= 12.5)
 						{
 							soundM.sePlay(12, 0.75f);
 							if(enx <= Game_MyCtrl.myx)
 							{
-								enob = enpEB.EnemyBorn(-1, 69, enx-3, eny-162, false, 1, 0, gameObject);
+								enpEB.EnemyBorn(-1, 69, enx-3, eny-162, false, 1, 0, gameObject);
 							}
 							else
 							{
-								enob = enpEB.EnemyBorn(-1, 69, enx+3, eny-162, false, 1, 0, gameObject);
+								enpEB.EnemyBorn(-1, 69, enx+3, eny-162, false, 1, 0, gameObject);
 							}
 						}
 					}
@@ -3675,12 +3659,12 @@ public class Game_EnemyCtrl : MonoBehaviour
 							encvx = 0f;
 							encvy = 0f;
 							eny = 56;
-							enob = enpEB.EnemyBorn(-1, 67, enx, eny-16, false, 0, 0, null);
-							enob = enpEB.EnemyBorn(-1, 67, enx, eny-16, false, 1, 0, null);
+							enpEB.EnemyBorn(-1, 67, enx, eny-16, false, 0, 0, null);
+							enpEB.EnemyBorn(-1, 67, enx, eny-16, false, 1, 0, null);
 							if(enlife <= 12.5)
 							{
-								enob = enpEB.EnemyBorn(-1, 67, enx, eny-16, false, 2, 0, null);
-								enob = enpEB.EnemyBorn(-1, 67, enx, eny-16, false, 3, 0, null);
+								enpEB.EnemyBorn(-1, 67, enx, eny-16, false, 2, 0, null);
+								enpEB.EnemyBorn(-1, 67, enx, eny-16, false, 3, 0, null);
 							}
 						}
 					}
@@ -3723,12 +3707,12 @@ public class Game_EnemyCtrl : MonoBehaviour
 							// The recoil shifts it 16 px toward the player while firing the
 							// cannon.
 							enx += 16;
-							enob = enpEB.EnemyBorn(-1, 65, enx+22, eny-6, false, 0, 0, null);
+							enpEB.EnemyBorn(-1, 65, enx+22, eny-6, false, 0, 0, null);
 						}
 						else
 						{
 							enx -= 16;
-							enob = enpEB.EnemyBorn(-1, 65, enx-22, eny-6, false, 1, 0, null);
+							enpEB.EnemyBorn(-1, 65, enx-22, eny-6, false, 1, 0, null);
 						}
 					}
 					else if(ena[2] == 0)
@@ -3792,7 +3776,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 				enSR.color = new Color(1, 1, 1, Mathf.Min(1, (ena[2]-180)/255));
 				if(((int)ena[2] % 4) == 0)
 				{
-					enob = enpEB.EnemyBorn(-1, 68, enx+px+Random.Range(-12, 13), eny+py+Random.Range(-17, 18), false, 0, 0, null);
+					enpEB.EnemyBorn(-1, 68, enx+px+Random.Range(-12, 13), eny+py+Random.Range(-17, 18), false, 0, 0, null);
 				}
 			}
 			envx += encvx;
@@ -4082,7 +4066,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 				soundM.sePlay(17, 0.75f);
 				// Gives the grenade slot back, matching the cull path in Update.
 				Game_MyCtrl.myatc--;
-				GameObject enob = enpEB.EnemyBorn(-1, 69, enx+px, eny+py, false, 0, 1, null);
+				enpEB.EnemyBorn(-1, 69, enx+px, eny+py, false, 0, 1, null);
 				DestroyEnemy();
 				return;
 			}
@@ -4580,7 +4564,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 					{
 						soundM.sePlay(17, 0.75f);
 						encvy = 0f;
-						GameObject enob = enpEB.EnemyBorn(-1, 55, enx-40, eny, false, 1, 0, null);
+						enpEB.EnemyBorn(-1, 55, enx-40, eny, false, 1, 0, null);
 					}
 					else if(ena[2] == 45)
 					{
@@ -4598,7 +4582,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 					{
 						soundM.sePlay(7, 0.75f);
 						encvy = 0f;
-						GameObject enob = enpEB.EnemyBorn(-1, 60, enx-40, eny, false, 0, 0, null);
+						enpEB.EnemyBorn(-1, 60, enx-40, eny, false, 0, 0, null);
 					}
 					else if(ena[2] == 45)
 					{
@@ -4616,7 +4600,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 					{
 						soundM.sePlay(7, 0.75f);
 						encvx = 0f;
-						GameObject enob = enpEB.EnemyBorn(-1, 60, enx-40, eny, false, 1, 0, null);
+						enpEB.EnemyBorn(-1, 60, enx-40, eny, false, 1, 0, null);
 					}
 					else if(ena[2] == 45)
 					{
@@ -4634,7 +4618,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 					{
 						soundM.sePlay(7, 0.75f);
 						encvy = 0f;
-						GameObject enob = enpEB.EnemyBorn(-1, 61, enx-40, eny, false, 0, 0, null);
+						enpEB.EnemyBorn(-1, 61, enx-40, eny, false, 0, 0, null);
 					}
 					else if(ena[2] == 45)
 					{
@@ -4652,7 +4636,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 					{
 						encvy = 0f;
 						// The burner column gets the boss (enp) as its parent, not this turret.
-						GameObject enob = enpEB.EnemyBorn(-1, 63, enx-41, eny, false, 0, 0, enp);
+						enpEB.EnemyBorn(-1, 63, enx-41, eny, false, 0, 0, enp);
 					}
 					else if(ena[2] == 45)
 					{
@@ -4752,7 +4736,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 			}
 			if(encvx == 0)
 			{
-				GameObject enob = enpEB.EnemyBorn(-1, 68, enx+px, eny+py, false, 0, 0, null);
+				enpEB.EnemyBorn(-1, 68, enx+px, eny+py, false, 0, 0, null);
 				DestroyEnemy();
 				return;
 			}
@@ -4789,7 +4773,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 			encvy = shb.w;
 			if(encvy == 0)
 			{
-				GameObject enob = enpEB.EnemyBorn(-1, 62, enx+px, eny+py-5, false, 0, 0, null);
+				enpEB.EnemyBorn(-1, 62, enx+px, eny+py-5, false, 0, 0, null);
 				DestroyEnemy();
 				return;
 			}
@@ -5395,7 +5379,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 										// Integer division, e.g. a 14x22 box gives 36/32 = 1, so
 										// size 0; a 94x158 box gives 252/32 = 7, so size 6.
 										b = (int)Mathf.Max(Mathf.Round(((w+h)/32))-1, 0);
-										GameObject enob = enpEB.EnemyBorn(-1, 68, enx+px, eny+py, false, b, 0, null);
+										enpEB.EnemyBorn(-1, 68, enx+px, eny+py, false, b, 0, null);
 									}
 									else
 									{
@@ -5411,7 +5395,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 											eng = true;
 										}
 										b = (int)Mathf.Max(Mathf.Round(((w+h)/32))-1, 0);
-										GameObject enob = enpEB.EnemyBorn(-1, 68, enx+px, eny+py, false, b, 0, null);
+										enpEB.EnemyBorn(-1, 68, enx+px, eny+py, false, b, 0, null);
 									}
 								}
 								else if(36 <= enn && enn < 42)
@@ -5421,7 +5405,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 									// Boss6 makes no explosion at this point; its own death
 									// sequence handles that.
 									soundM.sePlay(14, 0.75f);
-									GameObject enob = enpEB.EnemyBorn(-1, 68, enx+px, eny+py, false, 7, 0, null);
+									enpEB.EnemyBorn(-1, 68, enx+px, eny+py, false, 7, 0, null);
 									}
 									bgWJ.DrawGuage(2);
 									endie = true;
@@ -5438,7 +5422,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 											encvy = 2;
 											// The tank leaves its Shina piece 65 px above as it
 											// falls.
-											GameObject enob = enpEB.EnemyBorn(-1, 59, enx, eny+65, false, 0, 0, gameObject);//シーナ
+											enpEB.EnemyBorn(-1, 59, enx, eny+65, false, 0, 0, gameObject);//シーナ
 											break;
 										case 39: case 40:
 											encvx = -Mathf.Sign(encvx)*0.75f;
@@ -5457,7 +5441,7 @@ public class Game_EnemyCtrl : MonoBehaviour
 								else
 								{
 									b = (int)Mathf.Max(Mathf.Round(((w+h)/32))-1, 0);
-									GameObject enob = enpEB.EnemyBorn(-1, 68, enx+px, eny+py, false, b, 0, null);
+									enpEB.EnemyBorn(-1, 68, enx+px, eny+py, false, b, 0, null);
 									// Power rises by 1 for each kill of an enemy (enn < 20) and by
 									// 0.5 for other kills, up to 10. Reaching 10 plays a sound.
 									if(Game_MyCtrl.mypow < 10)
@@ -5552,7 +5536,6 @@ public class Game_EnemyCtrl : MonoBehaviour
 			case 0:
 				GetComponent<BoxCollider2D>().offset = new Vector2(0f, -2f);
 				GetComponent<BoxCollider2D>().size = new Vector2(14f, 18f);
-				x = x;
 				y += 4;
 				enhitt[0] = 1;
 				enhitt[1] = 1;
@@ -5560,7 +5543,6 @@ public class Game_EnemyCtrl : MonoBehaviour
 			case 1:
 				GetComponent<BoxCollider2D>().offset = new Vector2(0f, 0f);
 				GetComponent<BoxCollider2D>().size = new Vector2(14f, 6f);
-				x = x;
 				y -= 4;
 				enhitt[0] = 1;
 				enhitt[1] = 1;
@@ -5568,7 +5550,6 @@ public class Game_EnemyCtrl : MonoBehaviour
 			case 2:
 				GetComponent<BoxCollider2D>().offset = new Vector2(0f, 0f);
 				GetComponent<BoxCollider2D>().size = new Vector2(22f, 22f);
-				x = x;
 				y += 4;
 				enhitt[0] = 1;
 				enhitt[1] = 1;
@@ -5576,15 +5557,12 @@ public class Game_EnemyCtrl : MonoBehaviour
 			case 3: case 4:
 				GetComponent<BoxCollider2D>().offset = new Vector2(0f, 0f);
 				GetComponent<BoxCollider2D>().size = new Vector2(14f, 14f);
-				x = x;
-				y = y;
 				enhitt[0] = 1;
 				enhitt[1] = 1;
 				break;
 			case 5: case 6: case 7: case 8: case 11: case 12: case 36: case 37:
 				GetComponent<BoxCollider2D>().offset = new Vector2(0f, -4f);
 				GetComponent<BoxCollider2D>().size = new Vector2(14f, 22f);
-				x = x;
 				y += 8;
 				enhitt[0] = 1;
 				enhitt[1] = 1;
@@ -5592,15 +5570,12 @@ public class Game_EnemyCtrl : MonoBehaviour
 			case 9:
 				GetComponent<BoxCollider2D>().offset = new Vector2(0f, 0f);
 				GetComponent<BoxCollider2D>().size = new Vector2(14f, 22f);
-				x = x;
-				y = y;
 				enhitt[0] = 1;
 				enhitt[1] = 1;
 				break;
 			case 10:
 				GetComponent<BoxCollider2D>().offset = new Vector2(0f, 0f);
 				GetComponent<BoxCollider2D>().size = new Vector2(38f, 30f);
-				x = x;
 				y += 8;
 				enhitt[0] = 1;
 				enhitt[1] = 1;
@@ -5616,7 +5591,6 @@ public class Game_EnemyCtrl : MonoBehaviour
 			case 15:
 				GetComponent<BoxCollider2D>().offset = new Vector2(0f, 0f);
 				GetComponent<BoxCollider2D>().size = new Vector2(14f, 22f);
-				x = x;
 				y += 4;
 				enhitt[0] = 1;
 				enhitt[1] = 1;
@@ -5624,7 +5598,6 @@ public class Game_EnemyCtrl : MonoBehaviour
 			case 16:
 				GetComponent<BoxCollider2D>().offset = new Vector2(0f, 0f);
 				GetComponent<BoxCollider2D>().size = new Vector2(14f, 22f);
-				x = x;
 				y += 4;
 				enhitt[0] = 1;
 				enhitt[1] = 1;
@@ -5632,7 +5605,6 @@ public class Game_EnemyCtrl : MonoBehaviour
 			case 17:
 				GetComponent<BoxCollider2D>().offset = new Vector2(0f, 0f);
 				GetComponent<BoxCollider2D>().size = new Vector2(0f, 0f);
-				x = x;
 				y -= 8;
 				enhitt[0] = 0;
 				enhitt[1] = 0;
@@ -5644,7 +5616,6 @@ public class Game_EnemyCtrl : MonoBehaviour
 				{
 					GetComponent<BoxCollider2D>().offset = new Vector2(0f, -24f);
 					GetComponent<BoxCollider2D>().size = new Vector2(10f, 46f);
-					x = x;
 					y -= 4;
 					act0 = 1f;
 				}
@@ -5652,7 +5623,6 @@ public class Game_EnemyCtrl : MonoBehaviour
 				{
 					GetComponent<BoxCollider2D>().offset = new Vector2(0f, 24f);
 					GetComponent<BoxCollider2D>().size = new Vector2(10f, 46f);
-					x = x;
 					y += 4;
 					act0 = 0f;
 				}
@@ -5672,8 +5642,6 @@ public class Game_EnemyCtrl : MonoBehaviour
 				}
 				GetComponent<BoxCollider2D>().offset = new Vector2(0f, 0f);
 				GetComponent<BoxCollider2D>().size = new Vector2(0f, 0f);
-				x = x;
-				y = y;
 				enhitt[0] = 0;
 				enhitt[1] = 0;
 				break;
@@ -5688,16 +5656,12 @@ public class Game_EnemyCtrl : MonoBehaviour
 			case 33: case 34:
 				GetComponent<BoxCollider2D>().offset = new Vector2(0f, 0f);
 				GetComponent<BoxCollider2D>().size = new Vector2(6f, 14f);
-				x = x;
-				y = y;
 				enhitt[0] = 1;
 				enhitt[1] = 0;
 				break;
 			case 35:
 				GetComponent<BoxCollider2D>().offset = new Vector2(0f, 0f);
 				GetComponent<BoxCollider2D>().size = new Vector2(14f, 14f);
-				x = x;
-				y = y;
 				enhitt[0] = 1;
 				enhitt[1] = 0;
 				break;
@@ -5712,7 +5676,6 @@ public class Game_EnemyCtrl : MonoBehaviour
 			case 39: case 40:
 				GetComponent<BoxCollider2D>().offset = new Vector2(0f, -2f);
 				GetComponent<BoxCollider2D>().size = new Vector2(22f, 42f);
-				x = x;
 				y += 16;
 				enhitt[0] = 1;
 				enhitt[1] = 1;
@@ -5720,7 +5683,6 @@ public class Game_EnemyCtrl : MonoBehaviour
 			case 41:
 				GetComponent<BoxCollider2D>().offset = new Vector2(0f, -2f);
 				GetComponent<BoxCollider2D>().size = new Vector2(22f, 42f);
-				x = x;
 				y += 368 ;
 				enhitt[0] = 1;
 				enhitt[1] = 1;
@@ -5907,8 +5869,6 @@ public class Game_EnemyCtrl : MonoBehaviour
 			case 63:
 				GetComponent<BoxCollider2D>().offset = new Vector2(0f, 0f);
 				GetComponent<BoxCollider2D>().size = new Vector2(0f, 0f);
-				x = x;
-				y = y;
 				enhitt[0] = 1;
 				enhitt[1] = 0;
 				break;
