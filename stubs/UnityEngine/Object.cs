@@ -19,6 +19,7 @@ namespace UnityEngine {
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 		public static implicit operator bool(Object o) { return !(o is null) && !o.destroyed; }
 		public override bool Equals(object o) { return o is Object ob ? this == ob : o == null && !this; }
+		public override int GetHashCode() { return base.GetHashCode(); }
 
 		public static T Instantiate<T>(T original) where T : Object {
 			return (T)(Object)GameObject.Clone(original as GameObject, null);
