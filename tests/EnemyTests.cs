@@ -50,7 +50,7 @@ public class EnemyTests {
 		for (int i = 0; i < 40; i++)
 			enpEB.EnemyBorn (-1, 38, 300, 120, false, 0, 0, null);
 		Play.Do ("wait 32");
-		var patterns = new SortedSet<float> ();
+		SortedSet<float> patterns = new SortedSet<float> ();
 		foreach (Game_EnemyCtrl boss in Play.Enemies ("Boss3"))
 			patterns.Add (boss.GetAct (1));
 		Assert.Equal (new float[] { 1, 2, 3 }, patterns);
